@@ -438,9 +438,9 @@ namespace SonoTekLite
         public string filename(string input)
         {
             string output;
-            if (Strings.InStr(input, @"\", Microsoft.VisualBasic.CompareMethod.Binary) != 0)
+            if (Strings.InStr(input, Path.DirectorySeparatorChar.ToString(), Microsoft.VisualBasic.CompareMethod.Binary) != 0)
             {
-                output = Strings.Mid(input, Strings.InStrRev(input, @"\", -1, Microsoft.VisualBasic.CompareMethod.Binary) + 1);
+                output = Strings.Mid(input, Strings.InStrRev(input, Path.DirectorySeparatorChar.ToString(), -1, Microsoft.VisualBasic.CompareMethod.Binary) + 1);
             }
             else
             {
@@ -546,7 +546,7 @@ namespace SonoTekLite
 
             foreach (ListViewItem value in this.ListView1.SelectedItems)
             {
-                eee.TextBox1.Text = eee.TextBox1.Text + value.Text + " is in : \r\n" + value.SubItems[1].Text.Replace(@"\", "\r\n") + "\r\n   --------------------   \r\n\r\n";
+                eee.TextBox1.Text = eee.TextBox1.Text + value.Text + " is in : \r\n" + value.SubItems[1].Text.Replace(Path.DirectorySeparatorChar.ToString(), "\r\n") + "\r\n   --------------------   \r\n\r\n";
             }
 
             eee.TextBox1.Select(eee.TextBox1.TextLength, 0);
@@ -575,7 +575,7 @@ namespace SonoTekLite
                 {
                     foreach (ListViewItem value in this.ListView1.SelectedItems)
                     {
-                        File.Copy(value.SubItems[1].Text, dd.SelectedPath + @"\" + this.filename(value.SubItems[1].Text));
+                        File.Copy(value.SubItems[1].Text, dd.SelectedPath + Path.DirectorySeparatorChar + this.filename(value.SubItems[1].Text));
                     }
                 }
             }
