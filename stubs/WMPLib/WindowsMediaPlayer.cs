@@ -56,7 +56,7 @@ namespace WMPLib
                         _duration = reader.TotalTime.TotalSeconds;
                     }
                 }
-                catch (Exception e) when (e is IOException || e is FormatException)
+                catch (Exception e) when (e is IOException || e is FormatException || e is UnauthorizedAccessException)
                 {
                     // not a sound this player can read: it has no length and doesn't play
                 }
