@@ -5,18 +5,11 @@ namespace SonoTekLite.My
     // My.Computer (what VB generates for My)
     internal static class MyProject
     {
-        private static Computer _Computer;
+        private static readonly Computer _Computer = new Computer();
 
         internal static Computer Computer
         {
-            get
-            {
-                if (_Computer == null)
-                {
-                    _Computer = new Computer();
-                }
-                return _Computer;
-            }
+            get { return _Computer; }
         }
     }
 }
