@@ -102,7 +102,7 @@ namespace WMPLib
             get
             {
                 this.CheckEnded();
-                return _playState == WMPPlayState.wmppsPlaying ? _position + _clock.Elapsed.TotalSeconds : _position;
+                return _playState == WMPPlayState.wmppsPlaying ? this.PlayedTo : _position;
             }
             set
             {
@@ -124,15 +124,21 @@ namespace WMPLib
         {
             if (this.playState == WMPPlayState.wmppsPlaying)
             {
-                _position += _clock.Elapsed.TotalSeconds;
+                _position = this.PlayedTo;
                 _playState = WMPPlayState.wmppsPaused;
             }
+        }
+
+        // Where play has got to: where it started plus the time since
+        private double PlayedTo
+        {
+            get { return _position + _clock.Elapsed.TotalSeconds; }
         }
 
         // When the position reaches the duration the sound has ended: it stops and goes back to 0
         private void CheckEnded()
         {
-            if (_playState == WMPPlayState.wmppsPlaying && _position + _clock.Elapsed.TotalSeconds >= _duration)
+            if (_playState == WMPPlayState.wmppsPlaying && this.PlayedTo >= _duration)
             {
                 _playState = WMPPlayState.wmppsStopped;
                 _position = 0;
