@@ -423,9 +423,9 @@ namespace SonoTekLite
             // Display some information about the request
 
             double percent = 100 * this.ListView1.Items.Count / (double)this.filelist.Count;
-            if (Strings.InStr(Conversions.ToString(percent), ",", Microsoft.VisualBasic.CompareMethod.Binary) != 0)
+            if (Strings.InStr(Conversions.ToString(percent), System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, Microsoft.VisualBasic.CompareMethod.Binary) != 0)
             {
-                percent = Conversions.ToDouble(Strings.Mid(Conversions.ToString(percent), 1, Strings.InStr(Conversions.ToString(percent), ",", Microsoft.VisualBasic.CompareMethod.Binary) + 3));
+                percent = Conversions.ToDouble(Strings.Mid(Conversions.ToString(percent), 1, Strings.InStr(Conversions.ToString(percent), System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, Microsoft.VisualBasic.CompareMethod.Binary) + 3));
             }     // to have 2 digits maximum in percent
             this.Label3.Text = Conversions.ToString(this.ListView1.Items.Count) + " Files / " + Conversions.ToString(this.filelist.Count) + " discovered" + " (" + Conversions.ToString(percent) + "%)";
 

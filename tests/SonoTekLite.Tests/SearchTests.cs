@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -30,7 +31,7 @@ namespace SonoTekLite.Tests
                 ListViewItem[] items = program.Get(() => program.Form.ListView1.Items.Cast<ListViewItem>().ToArray());
                 Assert.Equal(new[] { "Bird over the sea", "Sea bird", "Seagull cry", "sea shell" }, items.Select(i => i.Text).OrderBy(t => t, StringComparer.Ordinal));
                 Assert.Equal(Path.Combine(library, "Birds", "Sea bird.mp3"), items.Single(i => i.Text == "Sea bird").SubItems[1].Text);
-                Assert.StartsWith("4 Files / 6 discovered (", program.Get(() => program.Form.Label3.Text));
+                Assert.Equal("4 Files / 6 discovered (" + 66.666.ToString(CultureInfo.CurrentCulture) + "%)", program.Get(() => program.Form.Label3.Text));
             }
         }
 
