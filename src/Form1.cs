@@ -515,6 +515,7 @@ namespace SonoTekLite
         {
             if (FolderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
+                this.ComboBox1.SelectedIndex = -1;
                 this.ComboBox1.Items.Insert(0, this.FolderBrowserDialog1.SelectedPath);
                 this.ComboBox1.SelectedIndex = 0;
             }

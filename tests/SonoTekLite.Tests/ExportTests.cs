@@ -47,13 +47,7 @@ namespace SonoTekLite.Tests
                     }
                 });
 
-                program.WhenDialogOpens(dialog =>
-                {
-                    // choose the folder in the folder dialog, then OK
-                    var browser = (FolderBrowserDialog)RunningProgram.Field(dialog, "owner");
-                    browser.SelectedPath = target;
-                    ((Button)RunningProgram.Field(browser, "okButton")).PerformClick();
-                }, () => program.Form.CopyToToolStripMenuItem.PerformClick());
+                program.ChooseFolder(target, () => program.Form.CopyToToolStripMenuItem.PerformClick());
 
                 Assert.Equal(new[] { "Rain crow.wav", "Rain sea.wav" }, Directory.GetFiles(target).Select(Path.GetFileName).OrderBy(f => f));
                 Assert.Equal("crow", File.ReadAllText(Path.Combine(target, "Rain crow.wav")));

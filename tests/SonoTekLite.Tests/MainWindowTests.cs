@@ -26,6 +26,21 @@ namespace SonoTekLite.Tests
         }
 
         [Fact]
+        public void BrowseShowsTheFolderChosenWhenAFolderIsAlreadySelected()
+        {
+            string chosen = RunningProgram.NewFolder();
+            using (var program = new RunningProgram())
+            {
+                program.Scan(RunningProgram.NewFolder());
+                program.ChooseFolder(chosen, () => program.Form.Button1.PerformClick());
+
+                Assert.Equal(chosen, program.Get(() => program.Form.ComboBox1.Text));
+                Assert.Equal(chosen, program.Get(() => program.Form.ComboBox1.Items[0]));
+                Assert.True(program.Get(() => program.Form.Button2.Enabled));
+            }
+        }
+
+        [Fact]
         public void ScanIsEnabledOnlyForAFolderThatExists()
         {
             using (var program = new RunningProgram())

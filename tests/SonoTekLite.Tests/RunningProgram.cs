@@ -81,6 +81,17 @@ namespace SonoTekLite.Tests
             return message;
         }
 
+        // Does the action, chooses the folder in the folder dialog it opens, then OK
+        internal void ChooseFolder(string folder, Action action)
+        {
+            WhenDialogOpens(dialog =>
+            {
+                var browser = (FolderBrowserDialog)Field(dialog, "owner");
+                browser.SelectedPath = folder;
+                ((Button)Field(browser, "okButton")).PerformClick();
+            }, action);
+        }
+
         // Types the folder in the Master Folder box and scans it
         internal string Scan(string folder)
         {
