@@ -211,7 +211,7 @@ namespace SonoTekLite
             this.Refresh();
             Application.DoEvents();
 
-            this.filelist = System.IO.Directory.GetFiles(this.ComboBox1.Text, "*", System.IO.SearchOption.AllDirectories).ToList();
+            this.filelist = this.allfiles(this.ComboBox1.Text);
 
             this.scanned = true;
             this.TextBox1.Enabled = true;
@@ -477,6 +477,25 @@ namespace SonoTekLite
             else
             {
                 output = input;
+            }
+
+            return output;
+        }
+
+        // get every file of a folder and of its subfolders, except in the folders that can't be opened
+        public List<string> allfiles(string input)
+        {
+            var output = new List<string>();
+            try
+            {
+                output.AddRange(Directory.GetFiles(input));
+                foreach (string item in Directory.GetDirectories(input))
+                {
+                    output.AddRange(this.allfiles(item));
+                }
+            }
+            catch (UnauthorizedAccessException)
+            {
             }
 
             return output;

@@ -1,6 +1,7 @@
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,6 +9,12 @@ namespace SonoTekLite.Tests
 {
     public class MainWindowTests
     {
+        [DllImport("libc")]
+        private static extern int chmod(string path, int mode);
+
+        [DllImport("libc")]
+        private static extern int setfsuid(int uid);
+
         [Fact]
         public void StartShowsTheFoldersSavedAtTheLastExitTheFirstSelected()
         {
@@ -56,12 +63,22 @@ namespace SonoTekLite.Tests
         [Fact]
         public void ScanCountsEveryFileUnderTheFolderAndEnablesSearch()
         {
-            string library = RunningProgram.Library("a.wav", "Sea/b.wav", "Sea/Waves/c.wav");
+            string library = RunningProgram.Library("a.wav", "Sea/b.wav", "Sea/Waves/c.wav", "Locked/d.wav");
+            chmod(Path.Combine(library, "Locked"), 0);
             using (var program = new RunningProgram())
             {
                 Assert.False(program.Get(() => program.Form.TextBox1.Enabled));
 
-                Assert.Equal("Successfully scanned, 3 files discovered.", program.Scan(library));
+                // the folder the user may not open is left out; a root user scans as nobody to be refused it too
+                program.Do(() => setfsuid(65534));
+                try
+                {
+                    Assert.Equal("Successfully scanned, 3 files discovered.", program.Scan(library));
+                }
+                finally
+                {
+                    program.Do(() => setfsuid(0));
+                }
                 Assert.True(program.Get(() => program.Form.TextBox1.Enabled));
                 Assert.Equal("Scanned !", program.Get(() => program.Form.Button2.Text));
             }
