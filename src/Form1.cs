@@ -584,7 +584,7 @@ namespace SonoTekLite
                 sd.InitialDirectory = My.MyProject.Computer.FileSystem.SpecialDirectories.Desktop;
                 if (sd.ShowDialog() == DialogResult.OK)
                 {
-                    File.Copy(this.ListView1.SelectedItems[0].SubItems[1].Text, sd.FileName);
+                    File.Copy(this.ListView1.SelectedItems[0].SubItems[1].Text, sd.FileName, true);
                 }
             }
 
@@ -595,7 +595,11 @@ namespace SonoTekLite
                 {
                     foreach (ListViewItem value in this.ListView1.SelectedItems)
                     {
-                        File.Copy(value.SubItems[1].Text, dd.SelectedPath + Path.DirectorySeparatorChar + this.filename(value.SubItems[1].Text));
+                        string target = dd.SelectedPath + Path.DirectorySeparatorChar + this.filename(value.SubItems[1].Text);
+                        if (!File.Exists(target) || Interaction.MsgBox(target + " already exists. Do you want to replace it ?", MsgBoxStyle.YesNo | MsgBoxStyle.Question) == MsgBoxResult.Yes)
+                        {
+                            File.Copy(value.SubItems[1].Text, target, true);
+                        }
                     }
                 }
             }

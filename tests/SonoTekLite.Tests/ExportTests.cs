@@ -35,6 +35,7 @@ namespace SonoTekLite.Tests
             string library = RunningProgram.Library("Birds/Rain crow.wav", "Sea/Rain sea.wav");
             File.WriteAllText(Path.Combine(library, "Birds", "Rain crow.wav"), "crow");
             string target = RunningProgram.NewFolder();
+            File.WriteAllText(Path.Combine(target, "Rain sea.wav"), "kept");
             using (var program = new RunningProgram())
             {
                 program.Scan(library);
@@ -47,10 +48,24 @@ namespace SonoTekLite.Tests
                     }
                 });
 
-                program.ChooseFolder(target, () => program.Form.CopyToToolStripMenuItem.PerformClick());
+                // a file of that name is there already: the user keeps it, the others are copied all the same
+                string question = program.Answer(DialogResult.No, () => program.ChooseFolder(target, () => program.Form.CopyToToolStripMenuItem.PerformClick()));
 
+                Assert.Equal(Path.Combine(target, "Rain sea.wav") + " already exists. Do you want to replace it ?", question);
                 Assert.Equal(new[] { "Rain crow.wav", "Rain sea.wav" }, Directory.GetFiles(target).Select(Path.GetFileName).OrderBy(f => f));
                 Assert.Equal("crow", File.ReadAllText(Path.Combine(target, "Rain crow.wav")));
+                Assert.Equal("kept", File.ReadAllText(Path.Combine(target, "Rain sea.wav")));
+
+                // one file, saved over a file the user agrees to replace
+                program.Do(() => program.Form.ListView1.Items.Cast<ListViewItem>().First(i => i.Text == "Rain sea").Selected = false);
+                program.WhenDialogOpens(dialog =>
+                {
+                    var save = (SaveFileDialog)RunningProgram.Field(dialog, "owner");
+                    ((ComboBox)RunningProgram.Field(save, "fileNameComboBox", typeof(FileDialog))).Text = Path.Combine(target, "Rain sea.wav");
+                    program.Answer(DialogResult.OK, () => ((Button)RunningProgram.Field(save, "openSaveButton", typeof(FileDialog))).PerformClick());
+                }, () => program.Form.CopyToToolStripMenuItem.PerformClick());
+
+                Assert.Equal("crow", File.ReadAllText(Path.Combine(target, "Rain sea.wav")));
             }
         }
     }

@@ -48,15 +48,15 @@ namespace SonoTekLite.Tests
             return (T)Form.Invoke(value);
         }
 
-        // Does the action and handles the modal dialog it opens with answer
-        internal void WhenDialogOpens(Action<Form> answer, Action action)
+        // Does the action and handles the modal dialog it opens with answer; with kind, only a dialog of that type
+        internal void WhenDialogOpens(Action<Form> answer, Action action, string kind = null)
         {
             Do(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && (kind == null || f.GetType().Name == kind));
                     if (dialog != null)
                     {
                         timer.Stop();
@@ -77,7 +77,7 @@ namespace SonoTekLite.Tests
             {
                 message = (string)Field(dialog, "msgbox_text");
                 dialog.DialogResult = result;
-            }, action);
+            }, action, "MessageBoxForm");
             return message;
         }
 
@@ -133,9 +133,9 @@ namespace SonoTekLite.Tests
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(key) });
         }
 
-        internal static object Field(object owner, string name)
+        internal static object Field(object owner, string name, Type type = null)
         {
-            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            return (type ?? owner.GetType()).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         internal static void WaitUntil(Func<bool> condition, int milliseconds = 10000)
