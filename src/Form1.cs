@@ -188,6 +188,7 @@ namespace SonoTekLite
             this.Button2.Text = "Scan";
             this.scanned = false;
             this.TextBox1.Enabled = false;
+            this.Button3.Enabled = false;
         }
 
         // Scan the selected path to prepare for research
@@ -332,7 +333,7 @@ namespace SonoTekLite
 
                     else
                     {
-                        foreach (string i in name.Split(' '))   // compare each word of the name
+                        foreach (string i in name.Split(' ').Distinct())   // compare each word of the name
                         {
                             foreach (string y in query.Split(' '))   // with each word the user typed
                             {
@@ -476,7 +477,7 @@ namespace SonoTekLite
             }
             else
             {
-                output = input;
+                output = "";
             }
 
             return output;
@@ -580,7 +581,7 @@ namespace SonoTekLite
             {
                 var sd = new SaveFileDialog();
                 sd.FileName = this.filename(this.ListView1.SelectedItems[0].SubItems[1].Text);
-                sd.DefaultExt = this.extension(this.ListView1.SelectedItems[0].SubItems[1].Text);
+                sd.DefaultExt = this.extension(this.filename(this.ListView1.SelectedItems[0].SubItems[1].Text));
                 sd.InitialDirectory = My.MyProject.Computer.FileSystem.SpecialDirectories.Desktop;
                 if (sd.ShowDialog() == DialogResult.OK)
                 {
@@ -1245,7 +1246,7 @@ namespace SonoTekLite
             //
             this.AllWordsPresentToolStripMenuItem.Checked = My.MySettings.Default.allwords;
             this.AllWordsPresentToolStripMenuItem.CheckOnClick = true;
-            this.AllWordsPresentToolStripMenuItem.CheckState = CheckState.Checked;
+            this.AllWordsPresentToolStripMenuItem.CheckState = My.MySettings.Default.allwords ? CheckState.Checked : CheckState.Unchecked;
             this.AllWordsPresentToolStripMenuItem.Name = "AllWordsPresentToolStripMenuItem";
             this.AllWordsPresentToolStripMenuItem.Size = new Size(233, 22);
             this.AllWordsPresentToolStripMenuItem.Text = "All words present";
@@ -1276,7 +1277,7 @@ namespace SonoTekLite
             //
             this.PlaylistModeToolStripMenuItem.Checked = My.MySettings.Default.playlistmode;
             this.PlaylistModeToolStripMenuItem.CheckOnClick = true;
-            this.PlaylistModeToolStripMenuItem.CheckState = CheckState.Checked;
+            this.PlaylistModeToolStripMenuItem.CheckState = My.MySettings.Default.playlistmode ? CheckState.Checked : CheckState.Unchecked;
             this.PlaylistModeToolStripMenuItem.Name = "PlaylistModeToolStripMenuItem";
             this.PlaylistModeToolStripMenuItem.Size = new Size(177, 22);
             this.PlaylistModeToolStripMenuItem.Text = "Playlist Mode";
@@ -1285,7 +1286,7 @@ namespace SonoTekLite
             //
             this.ExitConfirmationToolStripMenuItem.Checked = My.MySettings.Default.quitconfirm;
             this.ExitConfirmationToolStripMenuItem.CheckOnClick = true;
-            this.ExitConfirmationToolStripMenuItem.CheckState = CheckState.Checked;
+            this.ExitConfirmationToolStripMenuItem.CheckState = My.MySettings.Default.quitconfirm ? CheckState.Checked : CheckState.Unchecked;
             this.ExitConfirmationToolStripMenuItem.Name = "ExitConfirmationToolStripMenuItem";
             this.ExitConfirmationToolStripMenuItem.Size = new Size(177, 22);
             this.ExitConfirmationToolStripMenuItem.Text = "Exit Confirmation";
