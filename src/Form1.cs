@@ -182,7 +182,7 @@ namespace SonoTekLite
         }
 
         // Select a folder
-        private void ComboBox1_textchanged(object sender, EventArgs e)
+        private void ComboBox1_TextChanged(object sender, EventArgs e)
         {
             this.Button2.Enabled = Directory.Exists(this.ComboBox1.Text); // Enable Scan if the directory exists
             this.Button2.Text = "Scan";
@@ -198,9 +198,9 @@ namespace SonoTekLite
             this.Button2.Enabled = false;
             this.Refresh();
 
-            var res = new progress();
-            this.actualizeprogress(res, 1, 100);
-            res.Show();
+            var progresswindow = new progress();
+            this.actualizeprogress(progresswindow, 1, 100);
+            progresswindow.Show();
 
             string selected;
             selected = this.ComboBox1.Text;
@@ -218,7 +218,7 @@ namespace SonoTekLite
             this.TextBox1.Enabled = true;
             this.Button2.Text = "Scanned !";
             this.Button2.Enabled = true;
-            res.Close();
+            progresswindow.Close();
 
             this.Cursor = Cursors.Default;
             Application.DoEvents();
@@ -261,26 +261,26 @@ namespace SonoTekLite
                 this.ListView1.Items.Clear();
             }  // only if the menu is checked, clear the list
 
-            var em = new progress();
-            em.ProgressBar1.Maximum = this.filelist.Count;
-            em.Show();
+            var progresswindow = new progress();
+            progresswindow.ProgressBar1.Maximum = this.filelist.Count;
+            progresswindow.Show();
 
-            List<string> cc = new List<string>();  // temporarily save results before cleaning
-            int xx = -1;    // count research operations
-            int zz = -1;    // count progress bar operations
+            List<string> foundfiles = new List<string>();  // temporarily save results before cleaning
+            int operations = -1;    // count research operations
+            int sinceupdate = -1;    // count progress bar operations
             int maxi = this.filelist.Count;
 
             foreach (string item in this.filelist)  // research through all files
             {
-                xx += 1;
-                zz += 1;
-                if (zz > this.filelist.Count / 20d) // only updates progress
+                operations += 1;
+                sinceupdate += 1;
+                if (sinceupdate > this.filelist.Count / 20d) // only updates progress
                 {
-                    this.actualizeprogress(em, xx, maxi);
-                    zz = 0;
+                    this.actualizeprogress(progresswindow, operations, maxi);
+                    sinceupdate = 0;
                 }
 
-                var ma = false;
+                var match = false;
                 string name = Conversions.ToString(Interaction.IIf(this.SearchInFullPathToolStripMenuItem.Checked, item, this.filename(item)));
                 string query = this.TextBox1.Text;
 
@@ -304,28 +304,28 @@ namespace SonoTekLite
 
                 if (this.ExactSentenceToolStripMenuItem.Checked) // if the FE is checked, search the exact sentence
                 {
-                    ma = name.Contains(query);
+                    match = name.Contains(query);
                 }
                 else
                 {
-                    ma = this.AllWordsPresentToolStripMenuItem.Checked; // some will be switched to true later
+                    match = this.AllWordsPresentToolStripMenuItem.Checked; // some will be switched to true later
 
-                    int cou = 0;
-                    int maxi2 = query.Split(' ').Count();
+                    int foundwords = 0;
+                    int wordcount = query.Split(' ').Count();
 
                     if (!this.WholeWordToolStripMenuItem.Checked)   // if whole word is not checked, search words everywhere
                     {
-                        foreach (string i in query.Split(' '))   // search each word the user typed
+                        foreach (string word in query.Split(' '))   // search each word the user typed
                         {
-                            if (name.Contains(i))
+                            if (name.Contains(word))
                             {
                                 if (!this.AllWordsPresentToolStripMenuItem.Checked)
                                 {
-                                    ma = true;
+                                    match = true;
                                 }   // if the user checked only one has to be present, then switch match to true
                                 else
                                 {
-                                    cou += 1;
+                                    foundwords += 1;
                                 }   // otherwise count the found word
                             }
                         }
@@ -333,19 +333,19 @@ namespace SonoTekLite
 
                     else
                     {
-                        foreach (string i in name.Split(' ').Distinct())   // compare each word of the name
+                        foreach (string nameword in name.Split(' ').Distinct())   // compare each word of the name
                         {
-                            foreach (string y in query.Split(' '))   // with each word the user typed
+                            foreach (string word in query.Split(' '))   // with each word the user typed
                             {
-                                if (i == y)
+                                if (nameword == word)
                                 {
                                     if (!this.AllWordsPresentToolStripMenuItem.Checked)
                                     {
-                                        ma = true;
+                                        match = true;
                                     }   // if the user checked only one has to be present, then switch match to true
                                     else
                                     {
-                                        cou += 1;
+                                        foundwords += 1;
                                     }   // otherwise count the found word
                                 }
                             }
@@ -354,66 +354,66 @@ namespace SonoTekLite
 
                     if (this.AllWordsPresentToolStripMenuItem.Checked)
                     {
-                        ma = cou == maxi2;
+                        match = foundwords == wordcount;
                     }    // calculates if the number of succesfly found words equals the number of words
                 }
 
-                if (ma)
+                if (match)
                 {
                     maxi += 1;
-                    cc.Add(item);
+                    foundfiles.Add(item);
                 }
             }
 
             // Display a message for too many results
 
-            zz = 0;
+            sinceupdate = 0;
 
-            if (cc.Count >= 1000)
+            if (foundfiles.Count >= 1000)
             {
-                var r = Interaction.MsgBox(Conversions.ToString(cc.Count) + " files are corresponding. Displaying them all may take some time. Do you want to display them all ? Clicking No will display 1000 randomly selected files in the list.", MsgBoxStyle.OkCancel | MsgBoxStyle.AbortRetryIgnore | MsgBoxStyle.Critical | MsgBoxStyle.Question);
-                if (r == MsgBoxResult.Cancel) // Cancels and close progress
+                var answer = Interaction.MsgBox(Conversions.ToString(foundfiles.Count) + " files are corresponding. Displaying them all may take some time. Do you want to display them all ? Clicking No will display 1000 randomly selected files in the list.", MsgBoxStyle.OkCancel | MsgBoxStyle.AbortRetryIgnore | MsgBoxStyle.Critical | MsgBoxStyle.Question);
+                if (answer == MsgBoxResult.Cancel) // Cancels and close progress
                     {
-                    em.Close();
+                    progresswindow.Close();
                     return;
                 }
 
-                if (r == MsgBoxResult.No) // Chooses 1000 random results and display them
+                if (answer == MsgBoxResult.No) // Chooses 1000 random results and display them
                     {
-                    var cd = new List<int>() ;  // liste of selected values
-                    var ce = new List<string>() ;  // liste of filenames selected randomly
+                    var pickedindexes = new List<int>() ;  // liste of selected values
+                    var pickedfiles = new List<string>() ;  // liste of filenames selected randomly
                     var rd = new Random() ;  // generates one number at random
 
                     for (int i = 1; i <= 1000; i++)   // selects 1000 random results to display
                         {
-                        int o = -1;
-                        while (o == -1 | cd.Contains(o) )  // generates a random number without duplicates
+                        int index = -1;
+                        while (index == -1 | pickedindexes.Contains(index) )  // generates a random number without duplicates
                             {
-                            o = rd.Next(0, cc.Count);
+                            index = rd.Next(0, foundfiles.Count);
                         }
 
-                        cd.Add(o);
-                        ce.Add(cc[o]);
+                        pickedindexes.Add(index);
+                        pickedfiles.Add(foundfiles[index]);
                     }
 
-                    cc = ce;   // replace the list with selected random values
-                    this.actualizeprogress(em, xx, this.filelist.Count + 1001);
+                    foundfiles = pickedfiles;   // replace the list with selected random values
+                    this.actualizeprogress(progresswindow, operations, this.filelist.Count + 1001);
 
                 }
             }
 
             // Insert the list of results in the result list
 
-            foreach (string itm in cc)
+            foreach (string itm in foundfiles)
             {
-                zz += 1;
-                if (zz > 100)    // only updates progress
+                sinceupdate += 1;
+                if (sinceupdate > 100)    // only updates progress
                     {
-                    this.actualizeprogress(em, xx, -1);
-                    zz = 0;
+                    this.actualizeprogress(progresswindow, operations, -1);
+                    sinceupdate = 0;
                 }
 
-                xx += 1;
+                operations += 1;
                 var lvi = new ListViewItem();
                 lvi.Text = this.noextension(this.filename(itm));
                 lvi.SubItems.Add(itm);
@@ -430,7 +430,7 @@ namespace SonoTekLite
             }     // to have 2 digits maximum in percent
             this.Label3.Text = Conversions.ToString(this.ListView1.Items.Count) + " Files / " + Conversions.ToString(this.filelist.Count) + " discovered" + " (" + Conversions.ToString(percent) + "%)";
 
-            em.Close();
+            progresswindow.Close();
 
         }
 
@@ -563,15 +563,15 @@ namespace SonoTekLite
         // Show path of the files
         private void ShowPathToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var eee = new results();
+            var resultswindow = new results();
 
             foreach (ListViewItem value in this.ListView1.SelectedItems)
             {
-                eee.TextBox1.Text = eee.TextBox1.Text + value.Text + " is in : \r\n" + value.SubItems[1].Text.Replace(Path.DirectorySeparatorChar.ToString(), "\r\n") + "\r\n   --------------------   \r\n\r\n";
+                resultswindow.TextBox1.Text = resultswindow.TextBox1.Text + value.Text + " is in : \r\n" + value.SubItems[1].Text.Replace(Path.DirectorySeparatorChar.ToString(), "\r\n") + "\r\n   --------------------   \r\n\r\n";
             }
 
-            eee.TextBox1.Select(eee.TextBox1.TextLength, 0);
-            eee.ShowDialog();
+            resultswindow.TextBox1.Select(resultswindow.TextBox1.TextLength, 0);
+            resultswindow.ShowDialog();
         }
 
         // Copy To... Method
@@ -630,16 +630,16 @@ namespace SonoTekLite
         private void nextfile()
         {
             this.shouldplay = false;
-            int yy;
+            int index;
 
             if (this.PlaylistModeToolStripMenuItem.Checked & this.ListView1.SelectedItems.Count == 1)
             {
                 if (this.ListView1.SelectedItems[0].Index < this.ListView1.Items.Count - 1)
                 {
-                    yy = this.ListView1.SelectedItems[0].Index;
-                    this.ListView1.Items[yy].Selected = false;
-                    this.ListView1.Items[yy + 1].Selected = true;
-                    this.ListView1.Items[yy + 1].EnsureVisible();
+                    index = this.ListView1.SelectedItems[0].Index;
+                    this.ListView1.Items[index].Selected = false;
+                    this.ListView1.Items[index + 1].Selected = true;
+                    this.ListView1.Items[index + 1].EnsureVisible();
                     this.loadselectedfile();
                 }
             }
@@ -655,13 +655,13 @@ namespace SonoTekLite
             }
 
             // save items in the combobox, close
-            var ff = new StringCollection();
+            var folders = new StringCollection();
             foreach (string item in this.ComboBox1.Items)
             {
-                ff.Add(item);
+                folders.Add(item);
             }
 
-            My.MySettingsProperty.Settings.masterfolders = ff;
+            My.MySettingsProperty.Settings.masterfolders = folders;
             My.MySettingsProperty.Settings.Save();
         }
 
@@ -1367,7 +1367,7 @@ namespace SonoTekLite
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler textChanged = ComboBox1_textchanged;
+                EventHandler textChanged = ComboBox1_TextChanged;
                 if (_ComboBox1 != null)
                 {
                     _ComboBox1.TextChanged -= textChanged;
