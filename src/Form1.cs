@@ -202,8 +202,7 @@ namespace SonoTekLite
             this.actualizeprogress(progresswindow, 1, 100);
             progresswindow.Show();
 
-            string selected;
-            selected = this.ComboBox1.Text;
+            string selected = this.ComboBox1.Text;
             this.ComboBox1.Items.Remove(selected);
             this.ComboBox1.Items.Insert(0, selected);
             this.ComboBox1.SelectedIndex = 0;
@@ -239,16 +238,15 @@ namespace SonoTekLite
             }
         }
 
-        public void actualizeprogress(Form p, int value, int maximum = -1)
+        public void actualizeprogress(progress p, int value, int maximum = -1)
         {
-            progress t = (progress)p;
             if (maximum != -1)
             {
-                t.ProgressBar1.Maximum = maximum;
+                p.ProgressBar1.Maximum = maximum;
             }    // only define when the maximum is specified
-            t.ProgressBar1.Value = Math.Min(value, t.ProgressBar1.Maximum);
-            t.Label1.Text = Conversions.ToString(value) + " / " + Conversions.ToString(t.ProgressBar1.Maximum);
-            t.Refresh();
+            p.ProgressBar1.Value = Math.Min(value, p.ProgressBar1.Maximum);
+            p.Label1.Text = Conversions.ToString(value) + " / " + Conversions.ToString(p.ProgressBar1.Maximum);
+            p.Refresh();
         }
 
         // Search somehow
@@ -546,7 +544,7 @@ namespace SonoTekLite
         {
             if (e.Button == MouseButtons.Left)
             {
-                this.Button4.Enabled = this.ListView1.SelectedItems.Count == 0 ? false : true;
+                this.Button4.Enabled = this.ListView1.SelectedItems.Count != 0;
             }
             else if (e.Button == MouseButtons.Right & this.ListView1.SelectedItems.Count != 0)
             {
@@ -630,13 +628,12 @@ namespace SonoTekLite
         private void nextfile()
         {
             this.shouldplay = false;
-            int index;
 
             if (this.PlaylistModeToolStripMenuItem.Checked & this.ListView1.SelectedItems.Count == 1)
             {
                 if (this.ListView1.SelectedItems[0].Index < this.ListView1.Items.Count - 1)
                 {
-                    index = this.ListView1.SelectedItems[0].Index;
+                    int index = this.ListView1.SelectedItems[0].Index;
                     this.ListView1.Items[index].Selected = false;
                     this.ListView1.Items[index + 1].Selected = true;
                     this.ListView1.Items[index + 1].EnsureVisible();
@@ -773,7 +770,7 @@ namespace SonoTekLite
         // Diable the export button if no element is selected
         private void ListView1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.Button4.Enabled = this.ListView1.SelectedItems.Count == 0 ? false : true;
+            this.Button4.Enabled = this.ListView1.SelectedItems.Count != 0;
         }
 
         // Playback TrackBar
