@@ -30,6 +30,7 @@ namespace SonoTekLite.Tests
             thread.Start();
             WaitUntil(() => Application.OpenForms.OfType<Form1>().Any());
             Form = Application.OpenForms.OfType<Form1>().First();
+            WaitUntil(() => Form.InvokeRequired);   // Mono lists the window before it has a handle, and Invoke runs on the caller's thread until then
             Do(() => { });   // Load has run once the window answers
         }
 
