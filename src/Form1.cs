@@ -369,7 +369,7 @@ namespace SonoTekLite
 
             if (foundfiles.Count >= 1000)
             {
-                var answer = Interaction.MsgBox(Conversions.ToString(foundfiles.Count) + " files are corresponding. Displaying them all may take some time. Do you want to display them all ? Clicking No will display 1000 randomly selected files in the list.", MsgBoxStyle.OkCancel | MsgBoxStyle.AbortRetryIgnore | MsgBoxStyle.Critical | MsgBoxStyle.Question);
+                var answer = Interaction.MsgBox(Conversions.ToString(foundfiles.Count) + " files are corresponding. Displaying them all may take some time. Do you want to display them all ? Clicking No will display 1000 randomly selected files in the list.", MsgBoxStyle.YesNoCancel | MsgBoxStyle.Exclamation);
                 if (answer == MsgBoxResult.Cancel) // Cancels and close progress
                     {
                     progresswindow.Close();
@@ -648,7 +648,7 @@ namespace SonoTekLite
             // Confirmation to exit
             if (this.ExitConfirmationToolStripMenuItem.Checked)
             {
-                if (Interaction.MsgBox("Are you sure you want to quit ?", MsgBoxStyle.YesNo | MsgBoxStyle.Critical | MsgBoxStyle.Question) == MsgBoxResult.No) { e.Cancel = true; return; }
+                if (Interaction.MsgBox("Are you sure you want to quit ?", MsgBoxStyle.YesNo | MsgBoxStyle.Exclamation) == MsgBoxResult.No) { e.Cancel = true; return; }
             }
 
             // save items in the combobox, close

@@ -10,11 +10,10 @@ namespace Microsoft.VisualBasic
     public enum MsgBoxStyle
     {
         OkOnly = 0,
-        OkCancel = 1,
-        AbortRetryIgnore = 2,
+        YesNoCancel = 3,
         YesNo = 4,
-        Critical = 16,
         Question = 32,
+        Exclamation = 48,
         Information = 64
     }
 
